@@ -1,0 +1,21 @@
+using System.ComponentModel.DataAnnotations;
+using Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
+
+namespace Zalvotia.Ics.Production.Web.Pages.Production.Plans.Daily.Select
+{
+    /// <summary>
+    /// Own copy for this page, without BeamOrder; edits reach only this form.
+    /// </summary>
+    public class ProductionComponentFilterInput
+    {
+        /// <summary>
+        /// Nullable so a blank box skips required checks.
+        /// </summary>
+        [FormControlSize(Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form.AbpFormControlSize.Small)]
+        [Display(Name = "ProductionComponentNo")]
+        public string? No { get; set; }
+        [FormControlSize(Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form.AbpFormControlSize.Small)]
+        [Display(Name = "ProductionComponentStraddleType")]
+        public string? StraddleType { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using Zalvotia.Ics.Production.Enums;
+
+namespace Zalvotia.Ics.Production.Web.Pages.Production.Plans.ProductionLinePlan.ViewModels
+{
+    /// <summary>
+    /// Edit form fields, the same as the create form. PlanTime is not nullable.
+    /// </summary>
+    public class EditProductionLinePlanViewModel
+    {
+        [Display(Name = "ProductionLinePlanPedestalId")]
+        public Guid? PedestalId { get; set; }
+        [Display(Name = "ProductionLinePlanPlanTime")]
+        public DateTime PlanTime { get; set; }
+        [Display(Name = "ProductionLinePlanComponentIdArr")]
+        public string ComponentIdArr { get; set; }
+
+    }
+}

@@ -1,0 +1,13 @@
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.RazorPages;
+using Volo.Abp.Users;
+
+namespace Zalvotia.Ics.Production.Web.Pages;
+
+/// <summary>
+/// Abstract base for component page models in this module; it adds nothing to ProductionPageModel.
+/// </summary>
+public abstract class ProductionComponentPageModel : ProductionPageModel
+{
+}
