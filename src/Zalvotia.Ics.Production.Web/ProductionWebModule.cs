@@ -1,4 +1,3 @@
-using Bangle.Abp.TagHelperPlus;
 using Zalvotia.Abp.AspNetCore.Mvc.UI.Packages;
 using Zalvotia.Ics.Theme.Home;
 using Zalvotia.Ics.PrefabricationYard.Web;

@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Mvc.RazorPages;
-using Volo.Abp.Users;
 
 namespace Zalvotia.Ics.Production.Web.Pages;
 

@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.Production.Localization;
+
+public class ProductionResource
+{
+}

@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.Production.SteelBars;
+
+public enum ProductionSteelBarRecordType
+{
+    Binding = 0,
+    Framework = 1
+}

@@ -1,0 +1,7 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Production.Web;
+
+public class ProductionWebSharedModule : AbpModule
+{
+}
