@@ -25,10 +25,9 @@ public class ProductionSteelBarRecordAppService : IProductionSteelBarRecordAppSe
 
     public async Task<ProductionSteelBarRecordDto> GetAsync(Guid id)
     {
-        var record = await _db.ProductionSteelBarRecords.Include(x => x.Details).FirstOrDefaultAsync(x => x.Id == id)
+        var record = await _db.ProductionSteelBarRecords.Include(x => x.Details.OrderBy(d => d.No)).FirstOrDefaultAsync(x => x.Id == id)
                      ?? throw new KeyNotFoundException($"There is no steel-bar record with id {id}.");
         var dto = _mapper.Map<ProductionSteelBarRecord, ProductionSteelBarRecordDto>(record);
-        dto.Details = dto.Details.OrderBy(x => x.No).ToList();
         var component = await _db.ProductionComponents.FindAsync(record.ComponentId);
         dto.Component = component == null ? null : _mapper.Map<ProductionComponent, ProductionComponentDto>(component);
         return dto;
