@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Text.Json;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
@@ -26,11 +25,8 @@ public class ComponentTests : IClassFixture<ProductionWebFactory>
     private static ProductionComponent Component(string no, string type, ProductionComponentCurrentState state, string beamOrder = "1") =>
         new() { Id = Guid.NewGuid(), ProjectName = "Viaduct", No = no, BeamOrder = beamOrder, StraddleType = "S30", TypeCode = type, CurrentState = state };
 
-    private async Task<string[]> ListNosAsync(string query)
-    {
-        using var json = JsonDocument.Parse(await _client.GetStringAsync("/api/production/components?" + query));
-        return json.RootElement.GetProperty("items").EnumerateArray().Select(x => x.GetProperty("no").GetString()).ToArray();
-    }
+    private async Task<string[]> ListNosAsync(string query) =>
+        (await ProductionWebFactory.ListAsync(_client, "/api/production/components?" + query)).Select(x => x.GetProperty("no").GetString()).ToArray();
 
     [Fact]
     public async Task Component_page_lists_the_components_of_its_type_that_match_the_filter()

@@ -20,11 +20,7 @@ public class OrderAndPlanTests : IClassFixture<ProductionWebFactory>
         _client = factory.CreateClient();
     }
 
-    private async Task<List<JsonElement>> ListAsync(string url)
-    {
-        using var json = JsonDocument.Parse(await _client.GetStringAsync(url));
-        return json.RootElement.GetProperty("items").EnumerateArray().Select(x => x.Clone()).ToList();
-    }
+    private Task<List<JsonElement>> ListAsync(string url) => ProductionWebFactory.ListAsync(_client, url);
 
     private async Task CreateOrderAsync(string code, string state)
     {

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
+using System.Text.Json;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Hosting;
@@ -54,6 +56,13 @@ public class ProductionWebFactory : WebApplicationFactory<Program>
         var db = scope.ServiceProvider.GetRequiredService<ProductionDbContext>();
         db.AddRange(entities);
         await db.SaveChangesAsync();
+    }
+
+    /// <summary>The items of a JSON list endpoint, as the list pages' script reads them.</summary>
+    public static async Task<List<JsonElement>> ListAsync(HttpClient client, string url)
+    {
+        using var json = JsonDocument.Parse(await client.GetStringAsync(url));
+        return json.RootElement.GetProperty("items").EnumerateArray().Select(x => x.Clone()).ToList();
     }
 
     /// <summary>Opens a modal page and posts its form back with the given fields, as the dialog does.</summary>
