@@ -82,7 +82,7 @@ public class ReportAndMenuTests : IClassFixture<ProductionWebFactory>
     }
 
     [Fact]
-    public async Task Progress_yearly_lists_forty_localized_years()
+    public async Task Progress_yearly_lists_forty_localized_years_back_from_the_current_one()
     {
         var html = await _factory.CreateClient().GetStringAsync("/Production/Reports/ProgressYearly");
 
@@ -90,5 +90,7 @@ public class ReportAndMenuTests : IClassFixture<ProductionWebFactory>
         Assert.Equal(40, options.Count);
         Assert.Equal($"Year {DateTime.Today.Year}", options[0].Groups[2].Value);
         Assert.Equal($"{DateTime.Today.Year - 1}-12-26", options[0].Groups[1].Value);
+        Assert.Equal($"Year {DateTime.Today.Year - 39}", options[39].Groups[2].Value);
+        Assert.Equal($"{DateTime.Today.Year - 40}-12-26", options[39].Groups[1].Value);
     }
 }

@@ -39,19 +39,18 @@ namespace Zalvotia.Ics.Production.Web.Pages.Production.Reports.ProgressYearly
             ProjectList = projectList.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
             ProjectList.Insert(0, new SelectListItem("", ""));
 
-            // Builds a fixed list of 40 options, stepping back three months each time from January
+            // Builds a fixed list of 40 options, stepping back one year each time from January
             // 1 of the current year.
             YearList = new List<SelectListItem>();
             DateTime limitDate = DateTime.Today;
-            // Anchors the list to January 1 so every step lands on the first day of a quarter.
+            // Anchors the list to January 1 so every step lands on the first day of a year.
             limitDate = new DateTime(limitDate.Year, 1, 1);
             for (int i = 0; i < 40; i++)
             {
-                var date = limitDate.AddMonths(-i * 3);
-                // The label shows only the year, while the value is the quarter start moved back
+                var date = limitDate.AddYears(-i);
+                // The label shows only the year, while the value is the year start moved back
                 // one month plus 25 days, which is the 26th of the month before. For example,
-                // January 1 of year Y gives the value December 26 of year Y-1, and October 1 of
-                // Y-1 gives September 26 of Y-1.
+                // January 1 of year Y gives the value December 26 of year Y-1.
                 YearList.Add(new SelectListItem(L["YearlyTextFormat", date.Year], date.AddMonths(-1).AddDays(25).ToString("yyyy-MM-dd")));
             }
         }
