@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace Zalvotia.Ics.Production.Web.Pages.Production.Components.InStorage.Select;
 
-public class InexModel : ProductionPageModel
+public class IndexModel : ProductionPageModel
 {
     public string Type { get; set; }
     public BaseProductionComponentFilterInputViewModel Filter { get; set; }

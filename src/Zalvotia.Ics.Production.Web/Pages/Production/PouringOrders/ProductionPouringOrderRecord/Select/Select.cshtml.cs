@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 
 namespace Zalvotia.Ics.Production.Web.Pages.Production.PouringOrders.ProductionPouringOrderRecord.Select
 {
-    public class InexModel : ProductionPageModel
+    public class IndexModel : ProductionPageModel
     {
         public string Type { get; set; }
         /// <summary>

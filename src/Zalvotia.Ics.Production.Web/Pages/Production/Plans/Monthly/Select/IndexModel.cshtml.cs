@@ -6,7 +6,7 @@ using Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
 
 namespace Zalvotia.Ics.Production.Web.Pages.Production.Plans.Monthly.Select;
 
-public class InexModel : ProductionPageModel
+public class IndexModel : ProductionPageModel
 {
     public string Type { get; set; }
     /// <summary>
