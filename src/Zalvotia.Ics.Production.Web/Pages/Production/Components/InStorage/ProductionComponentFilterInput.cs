@@ -11,10 +11,10 @@ namespace Zalvotia.Ics.Production.Web.Pages.Production.Components.InStorage
         /// <summary>
         /// Nullable so a blank box skips required checks.
         /// </summary>
-        [FormControlSize(Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form.AbpFormControlSize.Small)]
+        [FormControlSize(AbpFormControlSize.Small)]
         [Display(Name = "ProductionComponentNo")]
         public string? No { get; set; }
-        [FormControlSize(Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form.AbpFormControlSize.Small)]
+        [FormControlSize(AbpFormControlSize.Small)]
         [Display(Name = "ProductionComponentStraddleType")]
         public string? StraddleType { get; set; }
     }

@@ -11,13 +11,13 @@ namespace Zalvotia.Ics.Production.Web.Pages.Production.Pourings.Select
         /// <summary>
         /// Nullable so a blank box binds as null, skipping implicit required checks.
         /// </summary>
-        [FormControlSize(Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form.AbpFormControlSize.Small)]
+        [FormControlSize(AbpFormControlSize.Small)]
         [Display(Name = "ProductionComponentNo")]
         public string? No { get; set; }
-        [FormControlSize(Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form.AbpFormControlSize.Small)]
+        [FormControlSize(AbpFormControlSize.Small)]
         [Display(Name = "ProductionComponentBeamOrder")]
         public string? BeamOrder { get; set; }
-        [FormControlSize(Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form.AbpFormControlSize.Small)]
+        [FormControlSize(AbpFormControlSize.Small)]
         [Display(Name = "ProductionComponentStraddleType")]
         public string? StraddleType { get; set; }
     }
