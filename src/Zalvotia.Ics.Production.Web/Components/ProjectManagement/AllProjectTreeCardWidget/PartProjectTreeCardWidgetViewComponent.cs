@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using Zalvotia.Ics.ProjectManagement.Web.Components.ProjectManagement.PartProjectTreeWidget;
 using Microsoft.AspNetCore.Mvc;
-using Microsoft.AspNetCore.Mvc.ViewComponents;
 using Volo.Abp.AspNetCore.Mvc;
 
 namespace Zalvotia.Ics.ProjectManagement.Web.Components.ProjectManagement.AllProjectTreeCardWidget;
@@ -22,7 +21,7 @@ public class PartProjectTreeCardWidgetViewComponent : AbpViewComponent
 
         // Uses an absolute view path, so the view resolves no matter which page hosts the
         // component.
-        return await Task.FromResult((ViewViewComponentResult)View(
+        return await Task.FromResult(View(
             "~/Components/ProjectManagement/AllProjectTreeCardWidget/Default.cshtml",
             model
         ));

@@ -1,7 +1,6 @@
 using System;
 using Zalvotia.Abp.AspNetCore.Mvc.UI.Packages.zTree;
 using Microsoft.AspNetCore.Mvc;
-using Microsoft.AspNetCore.Mvc.ViewComponents;
 using System.Threading.Tasks;
 using Volo.Abp.AspNetCore.Mvc;
 using Volo.Abp.AspNetCore.Mvc.UI.Widgets;
@@ -29,7 +28,7 @@ public class AllProjectTreeWidgetViewComponent : AbpViewComponent
 
         // Nothing here is awaited, so Task.FromResult wraps the synchronous View result to fit the
         // async widget signature.
-        return await Task.FromResult((ViewViewComponentResult)View(
+        return await Task.FromResult(View(
             "~/Components/ProjectManagement/AllProjectTreeWidget/Default.cshtml",
             model
         ));
