@@ -46,10 +46,10 @@ public class IndexModel : ProductionPageModel
         {
             var time = start.AddMonths(-i *  3);
             // For quarter start months 1, 4, 7 and 10 this gives 1, 2, 3 and 4.
-            var value = time.Month / 3 + 1;
+            var quarter = time.Month / 3 + 1;
             // The value is the 26th of the month before the quarter starts. For a quarter starting
             // in month 4, one month back is day 1 of month 3, and 25 days on is the 26th.
-            QuarterlyList.Add(new( L["QuarterlyTextFormat", time.Year,value], time.AddMonths(-1).AddDays(25).ToString("yyyy-MM-dd")));
+            QuarterlyList.Add(new( L["QuarterlyTextFormat", time.Year,quarter], time.AddMonths(-1).AddDays(25).ToString("yyyy-MM-dd")));
         }
     }
 }
